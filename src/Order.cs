@@ -2,9 +2,7 @@
  * Declares the sources a meter's programming can come from and the states an order passes through;
  * neither enum sets explicit values, so members count from zero in declared order.
  */
-using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Logic.ProductionOrderCore.Csd;
 using Jaltelio.Common.Logic.ProductionOrderCore.FW;
 using Jaltelio.Common.Utils.ByteArrayStyle;

@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Jaltelio.Common.Logic.ProductionOrderCore.FW
 {
@@ -13,40 +14,58 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.FW
     {
         public bool IsSelected { get; set; }
 
+        [JsonProperty("id")]
         public int Id { get; set; }
 
+        [JsonProperty("radioFrequencyMhz")]
         public int? RadioFrequencyMhz { get; set; }
 
+        [JsonProperty("flexnetAppId")]
         public int FlexnetAppId { get; set; }
 
+        [JsonProperty("version")]
         public int? Version { get; set; }
 
+        [JsonProperty("name")]
         public string Name { get; set; }
 
+        [JsonProperty("meterSizes")]
         public List<string> MeterSizes { get; set; }
 
+        [JsonProperty("meterSize")]
         public string MeterSize { get; set; }
 
+        [JsonProperty("region")]
         public string Region { get; set; }
 
+        [JsonProperty("currentForProd")]
         public bool CurrentForProd { get; set; }
 
+        [JsonProperty("fileClusterStoreId")]
         public int FileClusterStoreId { get; set; }
 
+        [JsonProperty("coreRevisionMin")]
         public int? CoreRevisionMin { get; set; }
 
+        [JsonProperty("coreRevisionMax")]
         public int? CoreRevisionMax { get; set; }
 
+        [JsonProperty("metrologyVersion")]
         public int? MetrologyVersion { get; set; }
 
+        [JsonProperty("isReleased")]
         public bool IsReleased { get; set; }
 
+        [JsonProperty("releaseDate")]
         public DateTime? ReleaseDate { get; set; }
 
+        [JsonProperty("remark")]
         public string Remark { get; set; }
 
+        [JsonProperty("fileName")]
         public string FileName { get; set; }
 
+        [JsonProperty("deletedDate")]
         public DateTime? DeletedDate { get; set; }
 
         /// <summary>

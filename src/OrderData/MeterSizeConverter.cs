@@ -8,7 +8,6 @@
  * conversions.
  */
 using System;
-using Jaltelio.Logic.Domain.Enums;
 
 namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 {

@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
 using Jaltelio.Common.CommonCore.Configuration;

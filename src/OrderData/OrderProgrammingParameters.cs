@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.DataPackages;
+using Jaltelio.Common.CommonCore.Configuration;
 using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Logic.ProductionOrderCore.Csd;
 using Jaltelio.Common.Logic.ServiceCore;
@@ -230,7 +230,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
             // and deserialized into a list. Invalid JSON makes JsonConvert throw.
             List<CsdParameterResult> cr =
                 JsonConvert.DeserializeObject<List<CsdParameterResult>>(LocalWebRequest.GetRequest(
-                    $"http://10.49.40.25/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
+                    $"{ServiceUrls.CsdServiceUrl()}/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
                     80000, null, false));
 
             // A null or empty response adds nothing. Each stamping is parsed by ByteStyler.Parse
@@ -432,7 +432,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
             List<CsdParameterResult> cr =
                 JsonConvert.DeserializeObject<List<CsdParameterResult>>(LocalWebRequest.GetRequest(
-                    $"http://csdserver.example/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
+                    $"{ServiceUrls.CsdServiceUrl()}/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
                     8000, null, false));
 
             if (cr != null && cr.Any())

@@ -18,7 +18,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
         /// None of the arguments are checked, so a null dictionary is stored as null.
         /// </summary>
         public PickingCompareItem(uint meterSize, uint frequencyIndicator, bool pressurePresent,
-            Dictionary<uint, uint> checkAppsIdVersion)
+            Dictionary<uint, uint> checkAppsIdVersion = null)
         {
             MeterSize = meterSize;
             FrequencyIndicator = frequencyIndicator;

@@ -1,7 +1,6 @@
 /*
  * Turns a nullable Region into its UI display name, giving the wildcard "*" when no name applies.
  */
-using Jaltelio.Logic.Domain.Enums;
 
 namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 {

@@ -4,7 +4,6 @@
  * holds a limit as text, as an enum member or as an integer.
  */
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 
 namespace Jaltelio.Common.Logic.ProductionOrderCore.WelnelinTestResults
