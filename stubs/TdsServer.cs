@@ -16,6 +16,7 @@ namespace StandIns
         private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private readonly StandInDatabase _database;
         private readonly TcpListener _listener;
+        private readonly List<TcpClient> _clients = new();
 
         public TdsServer(StandInDatabase database, int port = 0)
         {
@@ -28,7 +29,14 @@ namespace StandIns
 
         public int Port { get; }
 
-        public void Dispose() => _listener.Stop();
+        public void Dispose()
+        {
+            _listener.Stop();
+            lock (_clients)
+            {
+                _clients.ForEach(c => c.Close());
+            }
+        }
 
         private async Task AcceptLoop()
         {
@@ -44,7 +52,13 @@ namespace StandIns
                     return;
                 }
 
-                _ = Task.Run(() => Serve(client));
+                lock (_clients)
+                {
+                    _clients.Add(client);
+                }
+
+                // A pooled client keeps its connection open, so each one gets a thread of its own.
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 
@@ -68,7 +82,7 @@ namespace StandIns
                         Send(stream, reply.ToArray());
                     }
                 }
-                catch (IOException)
+                catch (Exception e) when (e is IOException or ObjectDisposedException)
                 {
                 }
             }

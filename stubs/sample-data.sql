@@ -6,12 +6,12 @@ INSERT INTO StandIn_Customer VALUES (100300, 'Wasserverband Nord', 'Nordhausen')
 INSERT INTO StandIn_CustomerOrder VALUES (100200, 9001, 1, 3, 'GNS-50-190', 50, 190, '50', 'DN50', 1, 5001, 868);
 INSERT INTO StandIn_CustomerOrder VALUES (100200, 9000, 1, 2, 'GNS-80-300', 80, NULL, '80', 'DN80', 3, 5002, 868);
 
--- PCB0001 and PCB0002 are pressure tested in order 5001; PCB0003 is mapped but not yet tested.
-INSERT INTO Cordonel_PressureTest VALUES ('PCB0001', 5001, 0);
-INSERT INTO Cordonel_PressureTest VALUES ('PCB0002', 5001, 0);
-INSERT INTO MapPcbIdToSerialNumber VALUES ('PCB0001', 70000001, 0);
-INSERT INTO MapPcbIdToSerialNumber VALUES ('PCB0002', 70000002, 0);
-INSERT INTO MapPcbIdToSerialNumber VALUES ('PCB0003', 70000003, 0);
+-- 2101000001 and 2101000002 are pressure tested in order 5001; 2101000003 is mapped but not yet tested.
+INSERT INTO Cordonel_PressureTest VALUES ('2101000001', 5001, 0);
+INSERT INTO Cordonel_PressureTest VALUES ('2101000002', 5001, 0);
+INSERT INTO MapPcbIdToSerialNumber VALUES ('2101000001', 70000001, 0);
+INSERT INTO MapPcbIdToSerialNumber VALUES ('2101000002', 70000002, 0);
+INSERT INTO MapPcbIdToSerialNumber VALUES ('2101000003', 70000003, 0);
 INSERT INTO AlleAuftragPositionen VALUES (9001, 1);
 INSERT INTO AuftragPositionSerienNr VALUES (9001, 1, 70000001, 0);
 INSERT INTO AuftragPositionSerienNr VALUES (9001, 1, 70000002, 0);
@@ -19,7 +19,7 @@ INSERT INTO AuftragPositionSerienNr VALUES (9001, 1, 70000003, 0);
 INSERT INTO StandIn_CustomerSerialNumber VALUES (70000001, 'MS-0001');
 INSERT INTO StandIn_CustomerSerialNumber VALUES (70000002, 'MS-0002');
 INSERT INTO StandIn_CustomerSerialNumber VALUES (70000003, 'MS-0003');
-INSERT INTO StandIn_PcbState VALUES ('PCB0001', 5001, 1, 1, 0);
+INSERT INTO StandIn_PcbState VALUES ('2101000001', 5001, 1, 1, 0);
 
 -- The item of order 5001 and its variant code: Produktgruppe U, Nennweite 50, CSD K, key option 1.
 INSERT INTO AuftragPosition_Gesamt VALUES (5001, 4711);
@@ -40,8 +40,8 @@ INSERT INTO Cordonel_ProgrammingMapper VALUES ('C_GEN_PRODUKTGRUPPE', 'U', 'METR
 INSERT INTO CordonelDnDisplayunitDisplaypow10 VALUES (50, 1, 'GENESISFLOW_DisplayPow10', 3);
 INSERT INTO CordonelDnFlowUnitFlowPoint VALUES (50, 2, 'METROLOGYASST_FlowPoint', 2);
 
--- PCB0001 has a radio with the default (all zero) key; PCB0002 has none.
-INSERT INTO Cordonel_RadioParameter VALUES ('PCB0001', 305419896, -2, X'00000000000000000000000000000000', 1, 2, 3, 4);
+-- 2101000001 has a radio with the default (all zero) key; 2101000002 has none.
+INSERT INTO Cordonel_RadioParameter VALUES ('2101000001', 305419896, -2, X'00000000000000000000000000000000', 1, 2, 3, 4);
 
 -- Stampings of CSD 12345 for product GNS50.
 INSERT INTO StandIn_CsdStamping VALUES ('12345', 1, 'GNS50', 50, 1, 1, 1, 12345, 50, 1, 'GENESISFLOW_CustomerNumber', '00-01-87-88');

@@ -57,10 +57,10 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.Tests
         public void GetProgrammingParameters_NeedsExactlyOneOrderOfThePcb()
         {
             using var s = new StandIn();
-            s.Run("INSERT INTO Cordonel_PressureTest VALUES ('PCB0002', 5002, 0)")
-             .Run("INSERT INTO Cordonel_PressureTest VALUES ('PCB0003', 5001, 1)");
+            s.Run("INSERT INTO Cordonel_PressureTest VALUES ('2101000002', 5002, 0)")
+             .Run("INSERT INTO Cordonel_PressureTest VALUES ('2101000003', 5001, 1)");
 
-            foreach (var pcb in new[] { "PCB0002", "PCB0003", "UNKNOWN" })
+            foreach (var pcb in new[] { "2101000002", "2101000003", "UNKNOWN" })
             {
                 var e = Assert.Throws<ApplicationException>(() => OrderProgrammingParameters.GetProgrammingParameters(pcb, s.ConnectionString));
                 Assert.Equal("No base data found", e.Message);
@@ -73,7 +73,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.Tests
             using var s = new StandIn();
             s.Run("DELETE FROM SYRALIO_Merkmale WHERE Name = 'C_GEN_CSD'");
 
-            var e = Assert.Throws<ApplicationException>(() => OrderProgrammingParameters.GetProgrammingParameters("PCB0001", s.ConnectionString));
+            var e = Assert.Throws<ApplicationException>(() => OrderProgrammingParameters.GetProgrammingParameters("2101000001", s.ConnectionString));
             Assert.Equal("CSD Could not befound", e.Message);
         }
 
@@ -81,11 +81,11 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.Tests
         public void GetRadioParams_ReadsThePcbsRadio_OrAddressZero()
         {
             using var s = new StandIn();
-            var radio = OrderRadioParameter.GetRadioParams("PCB0001", s.ConnectionString, "");
+            var radio = OrderRadioParameter.GetRadioParams("2101000001", s.ConnectionString, "");
             Assert.Equal((305419896, (int?)-2, 1, 2, 3, 4), (radio.RadioAddress, radio.FrqOffset, radio.PowerLevel, radio.PowerLevelOption, radio.ImpedanceCodeNew, radio.ImpedanceCodeOption));
             Assert.Equal(new byte[16], radio.EncryptionKey);
-            Assert.Equal(radio.RadioAddress, OrderRadioParameter.GetRadioParams("PCB0001", s.ConnectionString, "Auftrag").RadioAddress);
-            Assert.Equal(0, OrderRadioParameter.GetRadioParams("PCB0002", s.ConnectionString, "").RadioAddress);
+            Assert.Equal(radio.RadioAddress, OrderRadioParameter.GetRadioParams("2101000001", s.ConnectionString, "Auftrag").RadioAddress);
+            Assert.Equal(0, OrderRadioParameter.GetRadioParams("2101000002", s.ConnectionString, "").RadioAddress);
         }
     }
 }
