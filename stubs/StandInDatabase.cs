@@ -17,7 +17,7 @@ namespace StandIns
         public List<object[]> Rows = new();
     }
 
-    public enum SqlType { Int, BigInt, Bit, Float, DateTime, NVarChar, VarBinary }
+    public enum SqlType { Int, BigInt, Bit, DateTime, NVarChar, VarBinary }
 
     public sealed class StandInDatabase : IDisposable
     {
@@ -121,7 +121,6 @@ namespace StandIns
             "int" or "smallint" or "tinyint" => SqlType.Int,
             "bigint" => SqlType.BigInt,
             "bit" => SqlType.Bit,
-            "float" or "real" => SqlType.Float,
             "datetime" => SqlType.DateTime,
             "nvarchar" or "varchar" or "nchar" or "char" => SqlType.NVarChar,
             "varbinary" or "binary" => SqlType.VarBinary,
@@ -132,7 +131,6 @@ namespace StandIns
         {
             long l when l is >= int.MinValue and <= int.MaxValue => SqlType.Int,
             long => SqlType.BigInt,
-            double => SqlType.Float,
             byte[] => SqlType.VarBinary,
             _ => SqlType.NVarChar
         };
@@ -142,7 +140,6 @@ namespace StandIns
             SqlType.Int => System.Convert.ToInt32(value, CultureInfo.InvariantCulture),
             SqlType.BigInt => System.Convert.ToInt64(value, CultureInfo.InvariantCulture),
             SqlType.Bit => System.Convert.ToInt64(value, CultureInfo.InvariantCulture) != 0,
-            SqlType.Float => System.Convert.ToDouble(value, CultureInfo.InvariantCulture),
             SqlType.DateTime => DateTime.Parse(System.Convert.ToString(value, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture),
             SqlType.VarBinary => value as byte[] ?? throw new InvalidCastException($"{value} is not binary"),
             _ => System.Convert.ToString(value, CultureInfo.InvariantCulture)

@@ -58,7 +58,6 @@ namespace StandIns
                     case SqlType.Int: Byte(0x26).Byte(4); break;
                     case SqlType.BigInt: Byte(0x26).Byte(8); break;
                     case SqlType.Bit: Byte(0x68).Byte(1); break;
-                    case SqlType.Float: Byte(0x6D).Byte(8); break;
                     case SqlType.DateTime: Byte(0x6F).Byte(8); break;
                     case SqlType.VarBinary: Byte(0xA5).UShort(8000); break;
                     default: Byte(0xE7).UShort(8000).Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); break;
@@ -81,7 +80,6 @@ namespace StandIns
                     case SqlType.Int: _ = value == null ? Byte(0) : Byte(4).Int((int)value); break;
                     case SqlType.BigInt: _ = value == null ? Byte(0) : Byte(8).Bytes(BitConverter.GetBytes((long)value)); break;
                     case SqlType.Bit: _ = value == null ? Byte(0) : Byte(1).Byte((bool)value ? (byte)1 : (byte)0); break;
-                    case SqlType.Float: _ = value == null ? Byte(0) : Byte(8).Bytes(BitConverter.GetBytes((double)value)); break;
                     case SqlType.DateTime:
                         if (value == null)
                         {
@@ -139,32 +137,24 @@ namespace StandIns
             switch (type)
             {
                 case 0x26: // INTN
-                case 0x68: // BITN
-                case 0x6D: // FLTN
-                case 0x6F: // DATETIMN
                 {
                     Byte();
-                    var length = Byte();
-                    var value = Take(length);
-                    return length == 0 ? null : type switch
+                    var value = Take(Byte());
+                    return value.Length switch
                     {
-                        0x68 => (object)(value[0] != 0),
-                        0x6D => length == 8 ? BinaryPrimitives.ReadDoubleLittleEndian(value) : BinaryPrimitives.ReadSingleLittleEndian(value),
-                        0x6F => new DateTime(1900, 1, 1).AddDays(BinaryPrimitives.ReadInt32LittleEndian(value)).AddMilliseconds(BinaryPrimitives.ReadUInt32LittleEndian(value[4..]) * 10 / 3.0),
-                        _ => length switch { 1 => value[0], 2 => BinaryPrimitives.ReadInt16LittleEndian(value), 4 => BinaryPrimitives.ReadInt32LittleEndian(value), _ => (object)BinaryPrimitives.ReadInt64LittleEndian(value) }
+                        0 => null,
+                        1 => value[0],
+                        2 => BinaryPrimitives.ReadInt16LittleEndian(value),
+                        4 => BinaryPrimitives.ReadInt32LittleEndian(value),
+                        _ => (object)BinaryPrimitives.ReadInt64LittleEndian(value)
                     };
                 }
                 case 0xE7: // NVARCHAR
-                case 0xA5: // BIGVARBINARY
                 {
-                    var maxLength = UShort();
-                    if (type == 0xE7)
-                    {
-                        Take(5);
-                    }
-
-                    var bytes = maxLength == 0xFFFF ? Plp() : Sized(UShort(), 0xFFFF);
-                    return type == 0xA5 || bytes == null ? bytes : Encoding.Unicode.GetString(bytes);
+                    var plp = UShort() == 0xFFFF;
+                    Take(5);
+                    var bytes = plp ? Plp() : Sized(UShort(), 0xFFFF);
+                    return bytes == null ? null : Encoding.Unicode.GetString(bytes);
                 }
                 case 0x63: // NTEXT
                 {
