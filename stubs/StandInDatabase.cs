@@ -41,7 +41,7 @@ namespace StandIns
 
         public void Run(string sql, params (string Name, object Value)[] parameters) => Query(sql, parameters);
 
-        /// <summary>Runs T-SQL and returns its result sets, the last one's affected row count in RecordsAffected.</summary>
+        /// <summary>Runs T-SQL and returns its result sets; recordsAffected gets the count of rows it changed.</summary>
         public List<ResultSet> Query(string sql, IEnumerable<(string Name, object Value)> parameters, Action<int> recordsAffected = null)
         {
             lock (Lock)
@@ -68,7 +68,7 @@ namespace StandIns
             }
         }
 
-        public static string ToSqlite(string sql)
+        private static string ToSqlite(string sql)
         {
             sql = ThreePartName.Replace(sql, "$1");
             var top = Top.Match(sql);
@@ -83,7 +83,6 @@ namespace StandIns
         private static ResultSet Read(SqliteDataReader reader)
         {
             var set = new ResultSet();
-            var declared = new string[reader.FieldCount];
             for (var i = 0; i < reader.FieldCount; i++)
             {
                 set.Names.Add(reader.GetName(i));
@@ -94,7 +93,6 @@ namespace StandIns
                 var row = new object[reader.FieldCount];
                 for (var i = 0; i < row.Length; i++)
                 {
-                    declared[i] ??= reader.GetDataTypeName(i);
                     row[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
                 }
 
@@ -103,8 +101,7 @@ namespace StandIns
 
             for (var i = 0; i < reader.FieldCount; i++)
             {
-                declared[i] ??= reader.GetDataTypeName(i);
-                var type = DeclaredType(declared[i]) ?? Inferred(set.Rows.Select(r => r[i]).FirstOrDefault(v => v != null));
+                var type = DeclaredType(reader.GetDataTypeName(i)) ?? Inferred(set.Rows.Select(r => r[i]).FirstOrDefault(v => v != null));
                 set.Types.Add(type);
                 foreach (var row in set.Rows)
                 {

@@ -186,7 +186,8 @@ namespace StandIns
 
         private TokenWriter Batch(byte[] body)
         {
-            var sql = Encoding.Unicode.GetString(body, SkipHeaders(body), body.Length - SkipHeaders(body));
+            var headers = SkipHeaders(body);
+            var sql = Encoding.Unicode.GetString(body, headers, body.Length - headers);
             return Execute(sql, new List<(string, object)>(), false);
         }
 
@@ -218,7 +219,7 @@ namespace StandIns
 
             if (procedure != "10" && procedure != "sp_executesql")
             {
-                return new TokenWriter().Error($"Procedure {procedure} is not supported by the stand-in").Done(0xFE, 0x0002, 0);
+                throw new NotSupportedException($"Procedure {procedure} is not supported by the stand-in");
             }
 
             return Execute((string)values[0].Value, values.Skip(2).ToList(), true);
@@ -229,6 +230,7 @@ namespace StandIns
         private TokenWriter Execute(string sql, List<(string Name, object Value)> parameters, bool rpc)
         {
             var w = new TokenWriter();
+            var done = rpc ? (byte)0xFF : (byte)0xFD;
             List<ResultSet> sets;
             var affected = 0;
             try
@@ -249,12 +251,12 @@ namespace StandIns
                 }
 
                 var more = rpc || i < sets.Count - 1 ? 0x0001 : 0;
-                w.Done(rpc ? (byte)0xFF : (byte)0xFD, 0x0010 | more, sets[i].Rows.Count);
+                w.Done(done, 0x0010 | more, sets[i].Rows.Count);
             }
 
             if (sets.Count == 0)
             {
-                w.Done(rpc ? (byte)0xFF : (byte)0xFD, 0x0010 | (rpc ? 0x0001 : 0), affected);
+                w.Done(done, 0x0010 | (rpc ? 0x0001 : 0), affected);
             }
 
             return rpc ? w.Byte(0x79).Int(0).Done(0xFE, 0, 0) : w;

@@ -26,7 +26,8 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.Tests
              .Run("INSERT INTO AuftragPosition_Gesamt VALUES (6003, 4711)")
              .Run("INSERT INTO AuftragPosition_Gesamt VALUES (6003, 4711)");
 
-            Assert.Equal((80, 0), (SyralioDbAdapter.GetRawSyralio(s.ConnectionString, 6001).Dn, SyralioDbAdapter.GetRawSyralio(s.ConnectionString, 6001).Length));
+            var noLength = SyralioDbAdapter.GetRawSyralio(s.ConnectionString, 6001);
+            Assert.Equal((80, 0), (noLength.Dn, noLength.Length));
             Assert.Equal("U50K1", SyralioDbAdapter.GetRawSyralio(s.ConnectionString, 6003).SyralioString);
             foreach (var order in new[] { 6002, 7777 })
             {
