@@ -2,7 +2,8 @@
  * Converts board test limit values between JSON text and the DReferencePowerHigh1 enum, either as
  * a bare enum or wrapped in the UpperLimit struct. Both converters use the same fixed table of
  * exact strings in both directions, so a listed member that is written out reads back as the same
- * member. Reading is lenient: unknown text becomes Empty rather than an error. Writing is strict:
+ * member; an UpperLimit's Integer is written and read as a JSON number. Reading is lenient: unknown
+ * text becomes Empty rather than an error. Writing is strict:
  * a value outside the table, or an UpperLimit with neither Enum nor Integer set, throws. Each
  * converter exposes one shared instance to register with serializer settings.
  */
@@ -22,10 +23,13 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.WelnelinTestResults
         public override object ReadJson(JsonReader reader, Type t, object existingValue, JsonSerializer serializer)
         {
             string value;
-            // Only Date and String tokens are handled; any other token, including Integer and
-            // Null, skips the switch and reaches the exception below.
+            // Only Integer, Date and String tokens are handled; any other token, including Null,
+            // skips the switch and reaches the exception below.
             switch (reader.TokenType)
             {
+                case JsonToken.Integer:
+                    var integerValue = serializer.Deserialize<long>(reader);
+                    return new UpperLimit { Integer = integerValue };
                 case JsonToken.Date:
                 case JsonToken.String:
                     // A Date token is also read through the serializer as a string and then
@@ -111,9 +115,9 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.WelnelinTestResults
             }
             if (value.Integer != null)
             {
-                // The number is written as a JSON string, not a JSON number: 42 becomes "42", and
-                // ReadJson above maps that text back to Empty because it is not in the table.
-                serializer.Serialize(writer, value.Integer.Value.ToString());
+                // The number is written as a JSON number, which ReadJson above reads back into
+                // Integer.
+                serializer.Serialize(writer, value.Integer.Value);
                 return;
             }
             // AnythingArray is never consulted, so a struct set only through the string

@@ -55,14 +55,17 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.Tests
         public void WelnelinConverters_ReadNullOrNumbersByTheirOwnRules()
         {
             Assert.Null(JsonConvert.DeserializeObject<DReferencePowerHigh1?>("null", DReferencePowerHigh1Converter.Singleton));
-            Assert.Throws<Exception>(() => JsonConvert.DeserializeObject<UpperLimit>("42", UpperLimitConverter.Singleton));
+            Assert.Equal(42L, JsonConvert.DeserializeObject<UpperLimit>("42", UpperLimitConverter.Singleton).Integer);
+            Assert.Throws<Exception>(() => JsonConvert.DeserializeObject<UpperLimit>("null", UpperLimitConverter.Singleton));
         }
 
         [Fact]
         public void WelnelinConverters_WriteStrictly()
         {
             Assert.Equal("\"-0.31 PowerDiff\"", JsonConvert.SerializeObject((UpperLimit)DReferencePowerHigh1.The031PowerDiff, UpperLimitConverter.Singleton));
-            Assert.Equal("\"42\"", JsonConvert.SerializeObject((UpperLimit)42L, UpperLimitConverter.Singleton));
+            var integerJson = JsonConvert.SerializeObject((UpperLimit)42L, UpperLimitConverter.Singleton);
+            Assert.Equal("42", integerJson);
+            Assert.Equal(42L, JsonConvert.DeserializeObject<UpperLimit>(integerJson, UpperLimitConverter.Singleton).Integer);
             Assert.Equal("\"1.5\"", JsonConvert.SerializeObject(DReferencePowerHigh1.The15, DReferencePowerHigh1Converter.Singleton));
             Assert.Throws<Exception>(() => JsonConvert.SerializeObject((UpperLimit)"text", UpperLimitConverter.Singleton));
             Assert.Throws<Exception>(() => JsonConvert.SerializeObject((DReferencePowerHigh1)42, DReferencePowerHigh1Converter.Singleton));
