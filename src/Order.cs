@@ -2,11 +2,6 @@
  * Declares the sources a meter's programming can come from and the states an order passes through;
  * neither enum sets explicit values, so members count from zero in declared order.
  */
-using System.Xml.Serialization;
-using Jaltelio.Common.Logic.ProductionOrderCore.Csd;
-using Jaltelio.Common.Logic.ProductionOrderCore.FW;
-using Jaltelio.Common.Utils.ByteArrayStyle;
-
 namespace Jaltelio.Common.Logic.ProductionOrderCore
 {
     public enum ProgrammingSource { Syralio, Csd, Order, ProgramInternal }

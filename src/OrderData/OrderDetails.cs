@@ -9,10 +9,8 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Jaltelio.Common.Hardware.WaterMeter.Genesis.Registers;
 using Jaltelio.Common.Logic.SoftwareAccessHelper;
 using Jaltelio.Common.CommonCore.Configuration;
-using Jaltelio.Common.Utils.ByteArrayStyle;
 
 namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 {

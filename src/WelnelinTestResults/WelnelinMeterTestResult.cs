@@ -3,9 +3,6 @@
  * instrument, test type, result, unit and failure description, plus the UpperLimit union that
  * holds a limit as text, as an enum member or as an integer.
  */
-using System;
-using System.Xml.Serialization;
-
 namespace Jaltelio.Common.Logic.ProductionOrderCore.WelnelinTestResults
 {
     public enum AttachmentFile { DatenGenesisMfgradiotest433MHzV324Bin, Empty };
