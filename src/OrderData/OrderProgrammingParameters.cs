@@ -149,10 +149,10 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 }
 
                 DataTable dt = db.ExecuteQuery(sql.ToString(), parameters);
-                foreach (System.Data.DataRow table in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
                     // RegisterValue must be a non-null binary column, or the byte[] cast throws.
-                    progParams.Add(new ProgrammingParameters(table["RegisterName"].ToString(), (byte[])table["RegisterValue"], ProgrammingSource.Syralio));
+                    progParams.Add(new ProgrammingParameters(row["RegisterName"].ToString(), (byte[])row["RegisterValue"], ProgrammingSource.Syralio));
                 }
 
             }
@@ -161,9 +161,9 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
             // missing name, so the member access throws, and a value shorter than four bytes makes
             // BitConverter throw. Reversing reads the big-endian register, so 00 00 00 19 gives
             // 25.
-            var gs = System.BitConverter.ToUInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_MeterSize").RegisterValue.Reverse().ToArray(), 0);
-            var du = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_DisplayUnits").RegisterValue.Reverse().ToArray(), 0);
-            var fu = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "METROLOGYASST_FlowUnits").RegisterValue.Reverse().ToArray(), 0);
+            var meterSize = System.BitConverter.ToUInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_MeterSize").RegisterValue.Reverse().ToArray(), 0);
+            var displayUnit = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_DisplayUnits").RegisterValue.Reverse().ToArray(), 0);
+            var flowUnit = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "METROLOGYASST_FlowUnits").RegisterValue.Reverse().ToArray(), 0);
 
             using (var db = new SqlDataAccess(connectionString))
             {
@@ -175,24 +175,24 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 // Two lookups are joined by UNION, which also drops duplicate rows. One finds the
                 // display power-of-ten register for this meter size and display unit. The other
                 // finds the flow point register for this flow unit and meter size.
-                sql.AppendLine($"     where [CordonelDnDisplayunitDisplaypow10_MeterSize] = {gs}                          ");
-                sql.AppendLine($"    and [CordonelDnDisplayunitDisplaypow10_DisplayUnit] = {du}                        ");
+                sql.AppendLine($"     where [CordonelDnDisplayunitDisplaypow10_MeterSize] = {meterSize}                          ");
+                sql.AppendLine($"    and [CordonelDnDisplayunitDisplaypow10_DisplayUnit] = {displayUnit}                        ");
                 sql.AppendLine(" union                                                                                          ");
                 sql.AppendLine(" SELECT                                                                                         ");
                 sql.AppendLine("   CordonelDnFlowUnitFlowPoint_RegisterIdent as RegisterName,                                   ");
                 sql.AppendLine("      CAST([CordonelDnFlowUnitFlowPoint_FlowPoint] AS varbinary)  as RegisterValue              ");
                 sql.AppendLine("   FROM [Auftrag].[dbo].[CordonelDnFlowUnitFlowPoint]                                           ");
-                sql.AppendLine($"    where[CordonelDnFlowUnitFlowPoint_FlowUnit] = {fu}                                   ");
-                sql.AppendLine($"    and[CordonelDnFlowUnitFlowPoint_MeterSize] = {gs}                                    ");
+                sql.AppendLine($"    where[CordonelDnFlowUnitFlowPoint_FlowUnit] = {flowUnit}                                   ");
+                sql.AppendLine($"    and[CordonelDnFlowUnitFlowPoint_MeterSize] = {meterSize}                                    ");
                 DataTable dt = db.ExecuteQuery(sql.ToString(), null);
-                foreach (System.Data.DataRow table in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
                     // Each value is read as an int by Convert.ToInt32, turned into bytes by
                     // RegisterConverter.ValueToByteArray and tagged Syralio like the mapped
                     // registers.
                     progParams.Add(new ProgrammingParameters(
-                                table["RegisterName"].ToString(),
-                                   RegisterConverter.ValueToByteArray(System.Convert.ToInt32(table["RegisterValue"])),
+                                row["RegisterName"].ToString(),
+                                   RegisterConverter.ValueToByteArray(System.Convert.ToInt32(row["RegisterValue"])),
                                     ProgrammingSource.Syralio));
                 }
             }
@@ -228,7 +228,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
             // Stampings for the CSD ident, the product ident and the raw order's Dn are fetched
             // and deserialized into a list. Invalid JSON makes JsonConvert throw.
-            List<CsdParameterResult> cr =
+            List<CsdParameterResult> stampings =
                 JsonConvert.DeserializeObject<List<CsdParameterResult>>(LocalWebRequest.GetRequest(
                     $"{ServiceUrls.CsdServiceUrl()}/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
                     80000, null, false));
@@ -236,9 +236,9 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
             // A null or empty response adds nothing. Each stamping is parsed by ByteStyler.Parse
             // and appended as Csd, even when the same register already came from the mapping or
             // the radio data, so both entries stay.
-            if (cr != null && cr.Any())
+            if (stampings != null && stampings.Any())
             {
-                foreach (var result in cr)
+                foreach (var result in stampings)
                 {
                         progParams.Add(new ProgrammingParameters(result.Name, ByteArrayStyle.ByteStyler.Parse(result.ValueText,false), ProgrammingSource.Csd));
 
@@ -260,7 +260,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                     // Of all encryption key entries, the one whose Source sorts highest in
                     // ProgrammingSource is checked. The enum order therefore decides whether a Csd
                     // key or the radio data key is the one validated.
-                    var keyValues = progParams.FindAll(f => f.RegisterName == "SENSUSRADIO_EncryptionKey").OrderByDescending(o => o.Source).First();
+                    var encryptionKey = progParams.FindAll(f => f.RegisterName == "SENSUSRADIO_EncryptionKey").OrderByDescending(o => o.Source).First();
 
                     List<byte> defaultKey = new List<byte>();
                     defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 }.ToArray());
@@ -276,7 +276,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                     {
                         case "1":
                         {
-                            if (ByteArrayStyle.ByteStyler.ToString(keyValues.RegisterValue) != ByteArrayStyle.ByteStyler.ToString(defaultKey.ToArray()))
+                            if (ByteArrayStyle.ByteStyler.ToString(encryptionKey.RegisterValue) != ByteArrayStyle.ByteStyler.ToString(defaultKey.ToArray()))
                             {
                                 throw new System.ApplicationException("Order placed with default encryption, but the datasource has a diffrent key");
                             }
@@ -286,12 +286,12 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
                         case "2":
                         {
-                            if (ByteArrayStyle.ByteStyler.ToString(keyValues.RegisterValue) == ByteArrayStyle.ByteStyler.ToString(defaultKey.ToArray()))
+                            if (ByteArrayStyle.ByteStyler.ToString(encryptionKey.RegisterValue) == ByteArrayStyle.ByteStyler.ToString(defaultKey.ToArray()))
                             {
                                 throw new System.ApplicationException("Order placed with radom encryption, but the datasource has a default key");
 
                             }
-                            if (keyValues.Source == ProgrammingSource.Csd)
+                            if (encryptionKey.Source == ProgrammingSource.Csd)
                             {
                                 throw new System.ApplicationException("Order placed with radom encryption, but the datasource has a customer key");
 
@@ -302,7 +302,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
                         case "3":
                         {
-                            if (keyValues.Source != ProgrammingSource.Csd)
+                            if (encryptionKey.Source != ProgrammingSource.Csd)
                             {
                                 throw new System.ApplicationException("Order placed with Customer encryption but the datasource has no Customer key");
                             }
@@ -377,9 +377,9 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 }
 
                 DataTable dt = db.ExecuteQuery(sql.ToString(), parameters);
-                foreach (System.Data.DataRow table in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
-                    progParams.Add(new ProgrammingParameters(table["RegisterName"].ToString(), (byte[])table["RegisterValue"], ProgrammingSource.Syralio));
+                    progParams.Add(new ProgrammingParameters(row["RegisterName"].ToString(), (byte[])row["RegisterValue"], ProgrammingSource.Syralio));
                 }
 
 
@@ -387,9 +387,9 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
             // Decoded as in GetProgrammingParameters, so a missing or short register throws here
             // too.
-            var gs = System.BitConverter.ToUInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_MeterSize").RegisterValue.Reverse().ToArray(), 0);
-            var du = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_DisplayUnits").RegisterValue.Reverse().ToArray(), 0);
-            var fu = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "METROLOGYASST_FlowUnits").RegisterValue.Reverse().ToArray(), 0);
+            var meterSize = System.BitConverter.ToUInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_MeterSize").RegisterValue.Reverse().ToArray(), 0);
+            var displayUnit = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "GENESISFLOW_DisplayUnits").RegisterValue.Reverse().ToArray(), 0);
+            var flowUnit = System.BitConverter.ToInt32(progParams.Find(a => a.RegisterName == "METROLOGYASST_FlowUnits").RegisterValue.Reverse().ToArray(), 0);
 
 
 
@@ -401,21 +401,21 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 sql.AppendLine("     CordonelDnDisplayunitDisplaypow10_RegisterIdent as RegisterName,                           ");
                  sql.AppendLine(" \t [CordonelDnDisplayunitDisplaypow10_DisplayPow10] as RegisterValue       ");
                 sql.AppendLine(" FROM [Auftrag].[dbo].[CordonelDnDisplayunitDisplaypow10]                                       ");
-                sql.AppendLine($"     where [CordonelDnDisplayunitDisplaypow10_MeterSize] = {gs}                          ");
-                sql.AppendLine($"    and [CordonelDnDisplayunitDisplaypow10_DisplayUnit] = {du}                        ");
+                sql.AppendLine($"     where [CordonelDnDisplayunitDisplaypow10_MeterSize] = {meterSize}                          ");
+                sql.AppendLine($"    and [CordonelDnDisplayunitDisplaypow10_DisplayUnit] = {displayUnit}                        ");
                 sql.AppendLine(" union                                                                                          ");
                 sql.AppendLine(" SELECT                                                                                         ");
                 sql.AppendLine("   CordonelDnFlowUnitFlowPoint_RegisterIdent as RegisterName,                                   ");
                 sql.AppendLine("      CAST([CordonelDnFlowUnitFlowPoint_FlowPoint] AS varbinary)  as RegisterValue              ");
                 sql.AppendLine("   FROM [Auftrag].[dbo].[CordonelDnFlowUnitFlowPoint]                                           ");
-                sql.AppendLine($"    where[CordonelDnFlowUnitFlowPoint_FlowUnit] = {fu}                                   ");
-                sql.AppendLine($"    and[CordonelDnFlowUnitFlowPoint_MeterSize] = {gs}                                    ");
+                sql.AppendLine($"    where[CordonelDnFlowUnitFlowPoint_FlowUnit] = {flowUnit}                                   ");
+                sql.AppendLine($"    and[CordonelDnFlowUnitFlowPoint_MeterSize] = {meterSize}                                    ");
                 DataTable dt = db.ExecuteQuery(sql.ToString(), null);
-                foreach (System.Data.DataRow table in dt.Rows)
+                foreach (DataRow row in dt.Rows)
                 {
                     progParams.Add(new ProgrammingParameters(
-                                table["RegisterName"].ToString(),
-                                                                        RegisterConverter.ValueToByteArray(System.Convert.ToInt32(table["RegisterValue"])),
+                                row["RegisterName"].ToString(),
+                                                                        RegisterConverter.ValueToByteArray(System.Convert.ToInt32(row["RegisterValue"])),
                                     ProgrammingSource.Syralio));
                 }
             }
@@ -430,14 +430,14 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 }
             }
 
-            List<CsdParameterResult> cr =
+            List<CsdParameterResult> stampings =
                 JsonConvert.DeserializeObject<List<CsdParameterResult>>(LocalWebRequest.GetRequest(
                     $"{ServiceUrls.CsdServiceUrl()}/csdcore/csdservice/getstampings?CsdIdent={csd}&GroupId=1&ProductIdent={productIdent}&ProductDn={rawSyralio.Dn}&ShowOnlyValidStampings=0",
                     8000, null, false));
 
-            if (cr != null && cr.Any())
+            if (stampings != null && stampings.Any())
             {
-                foreach (var result in cr)
+                foreach (var result in stampings)
                 {
                     // Only stampings whose ValueText contains a hyphen are added, and the rest are
                     // dropped. A null ValueText throws NullReferenceException.
