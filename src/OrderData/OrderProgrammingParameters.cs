@@ -142,7 +142,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 sql.AppendLine(" where 1=0 ");
                 foreach (var syralioKeyValue in syralio.KeyValues)
                 {
-                    sql.AppendLine("  or  " + $"(KEYNAME = @keyName{index} and KeyValue = @keyValue{index}) ");
+                    sql.AppendLine($"  or  (KEYNAME = @keyName{index} and KeyValue = @keyValue{index}) ");
                     parameters.Add(new SqlParameter($"@keyName{index}", (object)syralioKeyValue.Name ?? System.DBNull.Value));
                     parameters.Add(new SqlParameter($"@keyValue{index}", (object)syralioKeyValue.Charcode ?? System.DBNull.Value));
                     index++;
@@ -263,10 +263,10 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                     var encryptionKey = progParams.FindAll(f => f.RegisterName == "SENSUSRADIO_EncryptionKey").OrderByDescending(o => o.Source).First();
 
                     List<byte> defaultKey = new List<byte>();
-                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 }.ToArray());
-                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 }.ToArray());
-                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 }.ToArray());
-                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 }.ToArray());
+                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 });
+                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 });
+                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 });
+                    defaultKey.AddRange(new byte[] { 0x00, 0x00, 0x00, 0x00 });
 
                     // Keys are compared through their ByteStyler string forms. Option 1 requires
                     // the selected key to equal the reference key built above. Option 2 requires
@@ -326,12 +326,6 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
             }
 
-            var s = new StringBuilder();
-            foreach (var progParam in progParams)
-            {
-                s.AppendLine($"{progParam.RegisterName}={ByteArrayStyle.ByteStyler.ToString(progParam.RegisterValue)} (From{progParam.Source})");
-            }
-
 
             // The list keeps insertion order and may hold several entries with the same register
             // name from different sources.
@@ -370,7 +364,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 sql.AppendLine(" where 1=0 ");
                 foreach (var syralioKeyValue in syralio.KeyValues)
                 {
-                    sql.AppendLine("  or  " + $"(KEYNAME = @keyName{index} and KeyValue = @keyValue{index}) ");
+                    sql.AppendLine($"  or  (KEYNAME = @keyName{index} and KeyValue = @keyValue{index}) ");
                     parameters.Add(new SqlParameter($"@keyName{index}", (object)syralioKeyValue.Name ?? System.DBNull.Value));
                     parameters.Add(new SqlParameter($"@keyValue{index}", (object)syralioKeyValue.Charcode ?? System.DBNull.Value));
                     index++;
@@ -441,8 +435,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                 {
                     // Only stampings whose ValueText contains a hyphen are added, and the rest are
                     // dropped. A null ValueText throws NullReferenceException.
-                    var fixDefault = result.ValueText;
-                    if ( fixDefault.Contains("-") )
+                    if (result.ValueText.Contains("-"))
                     {
                         progParams.Add(new ProgrammingParameters(result.Name, ByteArrayStyle.ByteStyler.Parse(result.ValueText, false), ProgrammingSource.Csd));
                     }
@@ -452,12 +445,6 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
             }
 
 
-
-            var s = new StringBuilder();
-            foreach (var progParam in progParams)
-            {
-                s.AppendLine($"{progParam.RegisterName}={ByteArrayStyle.ByteStyler.ToString(progParam.RegisterValue)} (From{progParam.Source})");
-            }
 
 
             return progParams;
