@@ -246,7 +246,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
             }
             catch (Exception)
             {
-                orderDetails = new PickingCompareItem(0, 0, false); ;
+                orderDetails = new PickingCompareItem(0, 0, false);
                 return false;
             }
         }
