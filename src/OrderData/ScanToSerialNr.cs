@@ -36,9 +36,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
 
                     scan = scan.TrimEnd(',');
                 }
-                int res;
-                var isNum = int.TryParse(scan, out res);
-                if (isNum)
+                if (int.TryParse(scan, out var res))
                 {
                     internalSerialNr = res;
                     return true;
@@ -55,7 +53,7 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                
                 // With exactly two commas, the middle field plus a comma replaces the customer
                 // serial, so the prefix check below sees the same layout as a direct scan.
-                if(scan.Count((char a) => a == ',') == 2)
+                if(scan.Count(c => c == ',') == 2)
                 {
                     customerSr = scan.Split(',')[1] + ",";
                 }
@@ -71,17 +69,14 @@ namespace Jaltelio.Common.Logic.ProductionOrderCore.OrderData
                     customerSr = customerSr.TrimEnd(',');
                 }
 
-                int resCusterSerial;
-                var customerIsNumber = int.TryParse(customerSr, out resCusterSerial);
-
-                if (customerIsNumber)
+                if (int.TryParse(customerSr, out var customerSerialNr))
                 {
                     // Only eight-digit numbers become the internal serial. Leading zeros are lost
                     // in parsing, so 01234567 counts as seven digits and leaves the internal
                     // serial at -1, although true is still returned.
-                    if (resCusterSerial.ToString().Length == "18795584".Length)
+                    if (customerSerialNr.ToString().Length == "18795584".Length)
                     {
-                        internalSerialNr = resCusterSerial;
+                        internalSerialNr = customerSerialNr;
                     }
                     return true;
                 }
